@@ -1,10 +1,8 @@
 using Dalrazo.Api.Integraciones.Procesos.Contextos;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.CasosDeUso.Atributos;
-using Dalrazo.CasosDeUso.BasesDeDatos;
 using Dalrazo.Inyecciones.Configuraciones;
 using Dalrazo.Inyecciones.Modelos;
-using Dalrazo.Logging;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;

@@ -73,4 +73,6 @@ public class GGCLASIF
     public virtual ICollection<GVAGENTE> GVAGENTEs { get; set; } = new HashSet<GVAGENTE>();
 
     public virtual ICollection<RSOCDIR> RSOCDIRs { get; set; } = new HashSet<RSOCDIR>();
+
+    public virtual ICollection<POBLAC> POBLACs { get; set; } = new HashSet<POBLAC>();
 }

@@ -1,5 +1,4 @@
 using Dalrazo.Api.Integraciones.Procesos.Contextos;
-using Dalrazo.Utilidades;
 using Microsoft.EntityFrameworkCore;
 
 namespace Dalrazo.Api.Integraciones.Procesos.Repositorio

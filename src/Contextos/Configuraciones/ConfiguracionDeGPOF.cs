@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.Bd;
 using Dalrazo.Bd.Modelos;
-using Dalrazo.EF.Entidades;
-using Dalrazo.EF.Mapeos;
 using Dalrazo.EF.Servicios;
 using Dalrazo.Inyecciones.Atributos;
 using Microsoft.Extensions.DependencyInjection;

@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.Extensions.DependencyInjection;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
-using Dalrazo.Bd.Constantes;
 using Dalrazo.Bd.Modelos;
 using Dalrazo.EF.Servicios;
 using Dalrazo.Inyecciones.Atributos;

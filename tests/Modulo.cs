@@ -1,0 +1,53 @@
+using Dalrazo.Anfitrion;
+using Dalrazo.Api.Integraciones.Procesos;
+using Dalrazo.Api.Integraciones.Procesos.Contextos;
+using Microsoft.Data.Sqlite;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Dalrazo.Api.Integraciones.Procesos.Tests;
+
+/// <summary>
+/// The module started through the host stand-in on an in-memory SQLite database that lives as
+/// long as this object; each test makes one and works in its scope.
+/// </summary>
+public sealed class ModuloIniciado : IDisposable
+{
+    private readonly SqliteConnection conexion;
+    private readonly ServiceProvider proveedor;
+
+    public ModuloIniciado()
+    {
+        var v_cadena = $"Data Source=prueba{Guid.NewGuid():N};Mode=Memory;Cache=Shared";
+        conexion = new SqliteConnection(v_cadena);
+        conexion.Open();
+        var v_configuracion = new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string?> { ["ConnectionStrings:ContextoDeDatos"] = v_cadena })
+            .Build();
+        proveedor = AnfitrionDeModulo.Inicia(new Modulo(), v_configuracion);
+        Ambito = proveedor.CreateScope();
+    }
+
+    public IServiceScope Ambito { get; }
+
+    public ContextoDeDatos Contexto => Ambito.ServiceProvider.GetRequiredService<ContextoDeDatos>();
+
+    public T Dame<T>() where T : notnull => Ambito.ServiceProvider.GetRequiredService<T>();
+
+    /// <summary>
+    /// Adds rows through the context and saves them.
+    /// </summary>
+    public void Inserta(params object[] p_filas)
+    {
+        Contexto.AddRange(p_filas);
+        Contexto.SaveChanges();
+        Contexto.ChangeTracker.Clear();
+    }
+
+    public void Dispose()
+    {
+        Ambito.Dispose();
+        proveedor.Dispose();
+        conexion.Dispose();
+    }
+}
