@@ -9,7 +9,8 @@ namespace Dalrazo.Api.Integraciones.Procesos.Tests;
 
 /// <summary>
 /// The module started through the host stand-in on an in-memory SQLite database that lives as
-/// long as this object; each test makes one and works in its scope.
+/// long as this object; each test makes one and works in its scope. Foreign keys are not enforced,
+/// so a test inserts only the rows its job reads.
 /// </summary>
 public sealed class ModuloIniciado : IDisposable
 {
@@ -18,7 +19,7 @@ public sealed class ModuloIniciado : IDisposable
 
     public ModuloIniciado()
     {
-        var v_cadena = $"Data Source=prueba{Guid.NewGuid():N};Mode=Memory;Cache=Shared";
+        var v_cadena = $"Data Source=prueba{Guid.NewGuid():N};Mode=Memory;Cache=Shared;Foreign Keys=False";
         conexion = new SqliteConnection(v_cadena);
         conexion.Open();
         var v_configuracion = new ConfigurationBuilder()
