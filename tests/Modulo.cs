@@ -2,6 +2,7 @@ using Dalrazo.Anfitrion;
 using Dalrazo.Api.Integraciones.Procesos;
 using Dalrazo.Api.Integraciones.Procesos.Contextos;
 using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -36,11 +37,20 @@ public sealed class ModuloIniciado : IDisposable
     public T Dame<T>() where T : notnull => Ambito.ServiceProvider.GetRequiredService<T>();
 
     /// <summary>
-    /// Adds rows through the context and saves them.
+    /// Adds rows through the context and saves them; a required text column the row leaves empty
+    /// and the database has no default for gets "-", so a test sets only what its job reads.
     /// </summary>
     public void Inserta(params object[] p_filas)
     {
         Contexto.AddRange(p_filas);
+        foreach (var v_propiedad in Contexto.ChangeTracker.Entries().SelectMany(p => p.Properties))
+        {
+            if (v_propiedad.CurrentValue == null && v_propiedad.Metadata.ClrType == typeof(string) && !v_propiedad.Metadata.IsNullable
+                && v_propiedad.Metadata.GetDefaultValueSql() == null)
+            {
+                v_propiedad.CurrentValue = "-";
+            }
+        }
         Contexto.SaveChanges();
         Contexto.ChangeTracker.Clear();
     }

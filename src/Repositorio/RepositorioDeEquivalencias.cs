@@ -3,7 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using Dalrazo.Api.Integraciones.Procesos.Contextos;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
-using Dalrazo.Cadenas;
 using Dalrazo.CasosDeUso.Atributos;
 using Dalrazo.Filtros;
 using System.Linq.Expressions;

@@ -2,12 +2,8 @@ using Dalrazo.Api.Integraciones.Procesos.Contextos;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.CasosDeUso;
 using Dalrazo.CasosDeUso.Atributos;
-using Dalrazo.CasosDeUso.Inyecciones;
 using Dalrazo.Filtros;
-using Dalrazo.Padres;
-using Dalrazo.Utilidades;
 using Microsoft.EntityFrameworkCore;
-using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using static Dalrazo.Api.Integraciones.Abstracciones.Repositorios.IRepositorioDeClasificaciones;
 using Expr = System.Linq.Expressions.Expression;
 
