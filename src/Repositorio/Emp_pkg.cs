@@ -1,5 +1,4 @@
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
-using Dalrazo.Api.Integraciones.Abstracciones.Utilidades;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.CasosDeUso.Atributos;
 using Dalrazo.Filtros;

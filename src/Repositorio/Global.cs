@@ -2,7 +2,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using Dalrazo.Api.Integraciones.Procesos.Contextos;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
-using Dalrazo.Core.Inyecciones;
 using Dalrazo.CasosDeUso.Atributos;
 
 namespace Dalrazo.Api.Integraciones.Procesos.Repositorio;
@@ -19,7 +18,7 @@ public class Global(IEmp_pkg emp_pkg,
                     DbSetProvider<GGCLIIMPU> ggcliimpu,
                     ContextoDeDatos contexto) : IGlobal
 {
-    public string GGCLIPR_INSERTAR(string p_empgrupo_cod, string p_tip_vc, int? p_ggclipr_cod, string p_nombre, string p_rsocial_cod, string p_rsocdir_fac, string p_rsoccondi_def, string p_rsocvacnom_cod, string p_rsocdomic_cod, string p_rsocdir_env, string p_rsocdir_pag, string p_rsocdir_cor, string p_web, decimal? p_riesgocon, string p_portes_pd, string p_albval_sn, string p_detaliva_sn, int? p_tipfactalb, int? p_gvfacnivel_cod, string p_autdoc_opc, int? p_n_copfactu, int? p_n_copfaccli, string p_calidad_sn, DateTime? p_f_alta, DateTime? p_f_baja, string p_ncodprove, string p_calificacion, string p_ggmenvio_cod, string p_ggvehiculo_cod, string p_monedas_cod, string p_ggestado_cod, int? p_central_cod, string p_emp_master, string p_gatariftip_def, string p_idiomas_cod, int? p_gvagente_cod, int? p_ggclipr_fac, string p_gaunitip_pr, string p_factutipo_cod, string p_cfivalibro_cod, string p_ggcliimpu_insertar)
+    public string GGCLIPR_INSERTAR(string p_empgrupo_cod, string p_tip_vc, int? p_ggclipr_cod, string p_nombre, string p_rsocial_cod, string p_rsocdir_fac, string p_rsoccondi_def, string p_rsocvacnom_cod = null, string p_rsocdomic_cod = null, string p_rsocdir_env = null, string p_rsocdir_pag = null, string p_rsocdir_cor = null, string p_web = null, decimal? p_riesgocon = null, string p_portes_pd = null, string p_albval_sn = null, string p_detaliva_sn = null, int? p_tipfactalb = null, int? p_gvfacnivel_cod = null, string p_autdoc_opc = null, int? p_n_copfactu = null, int? p_n_copfaccli = null, string p_calidad_sn = null, DateTime? p_f_alta = null, DateTime? p_f_baja = null, string p_ncodprove = null, string p_calificacion = null, string p_ggmenvio_cod = null, string p_ggvehiculo_cod = null, string p_monedas_cod = null, string p_ggestado_cod = null, int? p_central_cod = null, string p_emp_master = null, string p_gatariftip_def = null, string p_idiomas_cod = null, int? p_gvagente_cod = null, int? p_ggclipr_fac = null, string p_gaunitip_pr = null, string p_factutipo_cod = null, string p_cfivalibro_cod = null, string p_ggcliimpu_insertar = null)
     {
         //ERRORES POR PARAMETROS OBLIGATORIOS A NULL
         if (string.IsNullOrEmpty(p_empgrupo_cod))
@@ -152,9 +151,9 @@ public class Global(IEmp_pkg emp_pkg,
             //v_rsocdir_cor := :NEW.rsocdir_cor;
             v_rsocdir_cor = p_rsocdir_cor;
             // The ref arguments go in holding the caller's values and may be overwritten from the
-            // partner's master data. The non-ref *_def and moneda_pk values are passed in as
-            // fallbacks from the company defaults.
-            rsocial_pkg.DAME_DATOS_GGCLIPR(p_empgrupo_cod, v_emp_master, p_tip_vc, p_rsocial_cod, ref v_rsocial_condi, ref v_rsocdir_fac, v_rsocdir_fac_def, ref v_rsocdir_env, v_rsocdir_pag_def, ref v_rsocdir_pag, ref v_rsocdir_cor, ref v_nombre_rsocial, ref v_rsocdir_web, ref v_monedas_cod, v_moneda_pk, ref v_idioma_pk);
+            // partner's master data; name, web and language come back as out values. The non-ref
+            // *_def and moneda_pk values are passed in as fallbacks from the company defaults.
+            rsocial_pkg.DAME_DATOS_GGCLIPR(p_empgrupo_cod, v_emp_master, p_tip_vc, p_rsocial_cod, ref v_rsocial_condi, ref v_rsocdir_fac, v_rsocdir_fac_def, ref v_rsocdir_env, v_rsocdir_pag_def, ref v_rsocdir_pag, ref v_rsocdir_cor, out v_nombre_rsocial, out v_rsocdir_web, ref v_monedas_cod, v_moneda_pk, out v_idioma_pk);
         }
         //v_nombre := trim(nvl(:NEW.Nombre,v_Nombre));
         string v_nombre = (string.IsNullOrEmpty(p_nombre) ? v_nombre_rsocial : p_nombre)!.TrimEnd().TrimStart();

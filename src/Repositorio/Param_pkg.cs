@@ -2,7 +2,6 @@ using Microsoft.Extensions.DependencyInjection;
 
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
-using Dalrazo.Core.EF;
 using Dalrazo.CasosDeUso.Atributos;
 
 namespace Dalrazo.Api.Integraciones.Procesos.Repositorio;
@@ -100,27 +99,25 @@ public class Param_pkg : IParam_pkg
                   v_emp_cod,
                   string.IsNullOrEmpty(p_usrnom) ? user.Value : p_usrnom,
                   p_param);
-                // A non-empty value in the parameter row itself ends the search and is returned in
-                // place of the company-and-user lookup.
-                if (!string.IsNullOrEmpty(valor_par))
+                // A value found for this company and user ends the search.
+                if (!string.IsNullOrEmpty(valor))
                 {
                     parametro_encontrado = true;
-                    valor = valor_par;
+                    valor_par = valor;
                 }
             }
             if (!parametro_encontrado)
             {
                 if (por_emp == "S")
                 {
-                    valor_par =
+                    valor =
                       DAME_EMPPARAM(
                         v_empgrupo_cod,
                         v_emp_cod,
                         "*",
                         p_param);
                 }
-                // The value carried over from the company-and-user step counts here, so the
-                // group-wide lookup runs only when that step gave nothing.
+                // The group-wide lookup runs only when the company step gave nothing.
                 if (string.IsNullOrEmpty(valor))
                 {
                     valor =

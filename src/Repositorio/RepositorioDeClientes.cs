@@ -105,9 +105,9 @@ public class RepositorioDeClientes : IRepositorioDeClientes
         {
             throw new ArgumentException("No es un cliente válido", nameof(p_ggclipr_cod));
         }
-        // Here Aplica runs on the Contacto records themselves, so condition and sort fields use
-        // Contacto's property names.
-        return contexto.Set<GGCLICONTDEF>().AsNoTracking().Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Tip_vc == "V" && p.Ggclipr_cod == p_ggclipr_cod).Select(p => p.RSOCCONTAC).Select(p => new IRepositorioDeClientes.Contacto(p.Contactip_cod, p.Nombre, p.Telefonos, p.Telefax, p.E_mail, p.Comentario, p.Telefmovil)).Aplica(p_condicion, p_orden, p_pagina, p_elementos);
+        // Aplica runs on the contacts before they become Contacto records, whose property names
+        // are the contact's own, so condition and sort fields use those names.
+        return contexto.Set<GGCLICONTDEF>().AsNoTracking().Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Tip_vc == "V" && p.Ggclipr_cod == p_ggclipr_cod).Select(p => p.RSOCCONTAC).Aplica(p_condicion, p_orden, p_pagina, p_elementos).Select(p => new IRepositorioDeClientes.Contacto(p.Contactip_cod, p.Nombre, p.Telefonos, p.Telefax, p.E_mail, p.Comentario, p.Telefmovil));
     }
 
     public IRepositorioDeClientes.Cliente? CreaCliente(string p_empgrupo_cod, string p_nombre, string p_rsocial_cod, string p_rsocdir_fac, string p_rsocial_condi, string p_rsoccondi_def, string p_rsocdir_env, string p_rsocdir_pag, string p_web, decimal? p_riesgocon, DateTime? p_f_alta, DateTime? p_f_baja, DateTime? p_f_ult_ope, string? p_ggmenvio_cod, string? p_ggestado_cod, int? p_gvagente_cod, string? p_rsocdir_cor)
@@ -115,7 +115,7 @@ public class RepositorioDeClientes : IRepositorioDeClientes
         string v_rowid = global.GGCLIPR_INSERTAR(
             p_empgrupo_cod: p_empgrupo_cod,
             p_tip_vc: "V",
-            p_cod: 777777,
+            p_ggclipr_cod: 777777,
             p_nombre: p_nombre,
             p_rsocial_cod: p_rsocial_cod,
             p_rsocdir_fac: p_rsocdir_fac,
@@ -129,7 +129,6 @@ public class RepositorioDeClientes : IRepositorioDeClientes
             p_f_baja: p_f_baja,
             p_ggmenvio_cod: p_ggmenvio_cod,
             p_ggestado_cod: p_ggestado_cod,
-            p_forglobal_cod: "DEMO",
             p_gvagente_cod: p_gvagente_cod
         );
         // The stored routine returns only a row identifier, so the customer code it actually

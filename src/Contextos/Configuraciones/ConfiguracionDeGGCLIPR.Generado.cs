@@ -136,7 +136,7 @@ public class ConfiguracionDeGGCLIPR : ConfiguradorDeContextoBd<ContextoDeDatos, 
         entity.Property(e => e.Tip_vc_ggclatip_vta).HasMaxLength(1).IsUnicode(false).HasColumnName("TIP_VC_GGCLATIP_VTA");
         entity.Property(e => e.Ggclatip_vta).HasMaxLength(10).IsUnicode(false).HasColumnName("GGCLATIP_VTA");
         entity.Property(e => e.Modo_firma_fact).HasMaxLength(1).IsUnicode(false).IsRequired().HasDefaultValueSql("'N' ").HasColumnName("MODO_FIRMA_FACT");
-        entity.Property(e => e.Tipo_aplic_impu).HasMaxLength(4).IsUnicode(false).HasColumnName("TIPO_APLIC_IMPU").IsRequired();
+        entity.Property(e => e.Tipo_aplic_impu).HasMaxLength(4).IsUnicode(false).HasColumnName("TIPO_APLIC_IMPU");
         entity.Property(e => e.Disponibilidad_gne).HasMaxLength(4).IsUnicode(false).HasColumnName("DISPONIBILIDAD_GNE");
         entity.Property(e => e.Gvagente_del).HasColumnName("GVAGENTE_DEL");
         entity.Property(e => e.Sf_ggclipr).HasMaxLength(18).IsUnicode(false).HasColumnName("SF_GGCLIPR");
