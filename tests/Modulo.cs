@@ -38,7 +38,7 @@ public sealed class ModuloIniciado : IDisposable
 
     /// <summary>
     /// Adds rows through the context and saves them; a required text column the row leaves empty
-    /// and the database has no default for gets "-", so a test sets only what its job reads.
+    /// and the database has no default for (or a NULL one) gets "-", so a test sets only what its job reads.
     /// </summary>
     public void Inserta(params object[] p_filas)
     {
@@ -46,7 +46,7 @@ public sealed class ModuloIniciado : IDisposable
         foreach (var v_propiedad in Contexto.ChangeTracker.Entries().SelectMany(p => p.Properties))
         {
             if (v_propiedad.CurrentValue == null && v_propiedad.Metadata.ClrType == typeof(string) && !v_propiedad.Metadata.IsNullable
-                && v_propiedad.Metadata.GetDefaultValueSql() == null)
+                && v_propiedad.Metadata.GetDefaultValueSql()?.Trim() is null or "NULL")
             {
                 v_propiedad.CurrentValue = "-";
             }

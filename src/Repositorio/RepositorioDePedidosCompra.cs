@@ -74,7 +74,7 @@ public class RepositorioDePedidosCompra : RepositorioDePedidos, IRepositorioDePe
             p_pedido.F_facautfin, (int?) p_pedido.C_mesesper, p_pedido.Ggaval_f_vencim, p_pedido.Ggaval_cod, 
             p_pedido.Ggvehiculo_cod, p_pedido.N_exped, p_pedido.F_creacion, p_pedido.F_modificacion, 
             p_pedido.Gvagente_cod, p_pedido.F_valor, p_pedido.Ggclipr_fac, (int?) p_pedido.Ggbloqsit_n_sec, 
-            p_pedido.Rsocial_direnv, p_pedido.Ggpedtip_rev, p_pedido.N_pedido_rev, p_pedido.N_revision!.Value, 
+            p_pedido.Rsocial_direnv, p_pedido.Ggpedtip_rev, p_pedido.N_pedido_rev, p_pedido.N_revision, 
             p_pedido.Ggclipr_bloqueo, p_pedido.Ggfacagrup_cod, p_pedido.F_impr, p_pedido.Rsocial_trans, 
             p_pedido.Rsocdir_trans, p_pedido.Ggmodtr_cod, p_pedido.Cfivalibro_cod, p_pedido.Cfivaclase_cod, 
             p_pedido.Gaalmnom_trasp, p_pedido.Enviado_sn, p_pedido.Origen_portpag, p_pedido.Movi_esrp, 
