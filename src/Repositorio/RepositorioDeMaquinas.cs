@@ -39,7 +39,7 @@ public class RepositorioDeMaquinas : IRepositorioDeMaquinas {
         return contexto.Set<GPMAQGRUPO>().AsNoTracking()
             .Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Emp_cod == p_emp_cod && p.Gpsecc_cod == p_gpsecc_cod)
             .Aplica(p_condicion, p_orden, p_pagina, p_elementos)
-            .Select(p => new IRepositorioDeMaquinas.GrupoMaquina(p.Emp_cod, p.Descrip, p.Gpcalentip_cod, p.Gpcostotip_cod));
+            .Select(p => new IRepositorioDeMaquinas.GrupoMaquina(p.Cod, p.Descrip, p.Gpcalentip_cod, p.Gpcostotip_cod));
 
     }
 
@@ -76,6 +76,6 @@ public class RepositorioDeMaquinas : IRepositorioDeMaquinas {
         return contexto.Set<GPMAQ>().AsNoTracking()
             .Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Emp_cod == p_emp_cod && p.Gpsecc_cod == p_gpsecc_cod && p.Gpmaqgrupo_cod == p_gpmaqgrupo_cod)
             .Aplica(p_condicion, p_orden, p_pagina, p_elementos)
-            .Select(p => new IRepositorioDeMaquinas.Maquina(p.Emp_cod, p.Descrip));
+            .Select(p => new IRepositorioDeMaquinas.Maquina(p.Cod, p.Descrip));
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
-using Dalrazo.Api.Integraciones.Abstracciones.Repositorios.Excepciones;
 using Dalrazo.Api.Integraciones.Procesos.Contextos;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.CasosDeUso.Atributos;
