@@ -23,7 +23,6 @@ namespace Dalrazo.Anfitrion
         public static ServiceProvider Inicia(IModulo p_modulo, IConfiguration p_configuracion, string p_entorno = "Production")
         {
             IServiceCollection v_servicios = new ServiceCollection();
-            v_servicios.AddSingleton(p_configuracion);
             p_modulo.ConfiguraServicios(new ProveedorDeOpcionesDeInyeccion(v_servicios, p_configuracion), p_configuracion, p_entorno);
             p_modulo.ConfiguraAplicacion(new ProveedorDeOpcionesDeConfiguracion(), new Entorno(p_entorno));
             foreach (var v_tipo in p_modulo.GetType().Assembly.GetTypes().Where(p => p.IsClass && !p.IsAbstract))

@@ -58,8 +58,6 @@ namespace Dalrazo.EF.Servicios
 
     public interface IConfiguradorDeContextoBd<TContexto> where TContexto : DbContext
     {
-        ControladorBD Controlador { get; }
-
         void Configura(ModelBuilder p_modelo);
     }
 
