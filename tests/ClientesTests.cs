@@ -60,6 +60,7 @@ public class ClientesTests
 
         Assert.True(v_repositorio.Existe("G1", 3));
         Assert.False(v_repositorio.Existe("G2", 3));
+        Assert.False(v_repositorio.Existe("G1", 2));
         Assert.Equal(("Cliente uno", "R1", "A"), v_repositorio.Dame("G1", 1) is { } v_cliente ? (v_cliente.Nombre, v_cliente.Rsocial_cod, v_cliente.Ggestado_cod) : default);
         Assert.Null(v_repositorio.Dame("G1", 2));
         Assert.Equal(new[] { 3, 1 }, v_repositorio.DameLista("G1", null!, new Ordenacion("Cod", true), 0, 0).Select(p => p.Cod));
@@ -100,6 +101,9 @@ public class ClientesTests
         var v_fila = v_modulo.Contexto.Set<GGCLIPR>().Single();
         Assert.Equal(("D", "T1", (byte)3, "USD", "EN", "DEMO", 777777), (v_fila.Portes_pd, v_fila.Gatariftip_def, v_fila.Gvfacnivel_cod, v_fila.Monedas_cod, v_fila.Idiomas_cod, v_fila.Emp_master, v_fila.Ggclipr_fac));
         Assert.False(string.IsNullOrEmpty(v_fila.ROWID));
+
+        v_modulo.Dame<IGlobal>().GGCLIPR_INSERTAR("CTI", "V", 30, null!, "R1", null!, null!, p_ggcliimpu_insertar: "S");
+        Assert.Equal(("DEMO", 30), v_modulo.Contexto.Set<GGCLIIMPU>().Select(p => new { p.Emp_cod, p.Ggclipr_cod }).AsEnumerable().Select(p => (p.Emp_cod, p.Ggclipr_cod)).Single());
     }
 
     [Fact]
@@ -131,6 +135,7 @@ public class ClientesTests
 
         Assert.True(v_repositorio.Existe("G1", 6));
         Assert.False(v_repositorio.Existe("G1", 8));
+        Assert.False(v_repositorio.Existe("G1", 7));
         var v_proveedor = v_repositorio.Dame("G1", 5);
         Assert.Equal(("Aceros", "P", (byte)2, 0, "T1", 5), (v_proveedor.Nombre, v_proveedor.Portes_pd, v_proveedor.Gvfacnivel_cod, v_proveedor.Tipfactalb, v_proveedor.Gatariftip_def, v_proveedor.Ggclipr_fac));
         Assert.Null(v_repositorio.Dame("G1", 7));

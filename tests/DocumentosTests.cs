@@ -56,12 +56,16 @@ public class DocumentosTests
         v_modulo.Inserta(
             new GGALBCAB { Empgrupo_cod = "G1", Emp_cod = "E1", Tip_vc = "V", Ggalbtip_cod = "AV", N_albaran = 7, Ggclipr_cod = 100, F_albaran = new DateTime(2026, 6, 1) },
             new GGALBCAB { Empgrupo_cod = "G1", Emp_cod = "E1", Tip_vc = "V", Ggalbtip_cod = "AV", N_albaran = 8, Ggclipr_cod = 200, F_albaran = new DateTime(2026, 6, 2) },
+            new GGALBCAB { Empgrupo_cod = "G1", Emp_cod = "E1", Tip_vc = "C", Ggalbtip_cod = "AV", N_albaran = 7, Ggclipr_cod = 100, F_albaran = new DateTime(2026, 6, 3) },
+            new GGALBCAB { Empgrupo_cod = "G1", Emp_cod = "E1", Tip_vc = "C", Ggalbtip_cod = "AC", N_albaran = 9, Ggclipr_cod = 100, F_albaran = new DateTime(2026, 6, 4) },
             Linea("V", "1", "TORN"), Linea("V", "2", "TUER"), Linea("C", "3", "CHAP"));
         var v_repositorio = v_modulo.Dame<IRepositorioDeAlbaranesVenta>();
 
         Assert.True(v_repositorio.Existe("G1", "E1", "AV", 8));
         Assert.False(v_repositorio.Existe("G1", "E1", "AV", 9));
         Assert.Equal(200, v_repositorio.Dame("G1", "E1", "AV", 8).Ggclipr_cod);
+        Assert.Equal(new DateTime(2026, 6, 1), v_repositorio.Dame("G1", "E1", "AV", 7).F_albaran);
+        Assert.Null(v_repositorio.Dame("G1", "E1", "AC", 9));
         Assert.Equal(new[] { 7 }, v_repositorio.DameLista("G1", "E1", new Condicion("Ggclipr_cod", 100), null!, 0, 0).Select(p => p.N_albaran));
         Assert.Equal("TUER", v_repositorio.DameLinea("G1", "E1", "AV", 7, 2).Gaart_cod);
         Assert.Null(v_repositorio.DameLinea("G1", "E1", "AV", 7, 3));
@@ -105,9 +109,9 @@ public class DocumentosTests
 
         Assert.True(v_repositorio.Existe("G1", "E1", "OF", 10));
         Assert.False(v_repositorio.Existe("G1", "E1", "OF", 11));
-        Assert.Equal("Ana", v_repositorio.Dame("G1", "E1", "OF", 10).Atte);
+        Assert.Equal("Luis", v_repositorio.Dame("G1", "E1", "OF", 10).Atte);
         Assert.Equal(new[] { "Luis" }, v_repositorio.DameLista("G1", "E1", new Condicion("N_revision", (short)1), null!, 0, 0).Select(p => p.Atte));
-        Assert.Equal(new[] { 0 }, v_repositorio.DameListaRevisiones("G1", "E1", "OF", 10).Select(p => p.N_revision));
+        Assert.Equal(new[] { 0, 1 }, v_repositorio.DameListaRevisiones("G1", "E1", "OF", 10).Select(p => p.N_revision).Order());
         Assert.Equal(("Luis", 11), v_repositorio.DameRevision("G1", "E1", "OF", 10, 1) is { } v_revision ? (v_revision.Atte, v_revision.N_ofe) : default);
         Assert.True(v_repositorio.ExisteRevision("G1", "E1", "OF", 10, 1));
         Assert.False(v_repositorio.ExisteRevision("G1", "E1", "OF", 10, 2));

@@ -339,6 +339,7 @@ public class Global(IEmp_pkg emp_pkg,
                 ggcliimpu.Set().Add(new GGCLIIMPU()
                 {
                     Empgrupo_cod = p_empgrupo_cod,
+                    Emp_cod = v_emp_master,
                     Tip_vc = p_tip_vc,
                     Ggclipr_cod = (int)p_ggclipr_cod!.Value,
                     Cfivatimpu_cod = v_cfivatimpu_cod,

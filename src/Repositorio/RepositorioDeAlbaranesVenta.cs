@@ -57,11 +57,12 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
 			int p_n_albaran
 		)
 		{
-		    // SingleOrDefault returns null when nothing matches and throws if the key matches more
-		    // than one row.
+		    // SingleOrDefault returns null when nothing matches; "V" restricts the key to sales
+		    // rows, so a purchase note of the same type and number is not found.
 		    return contexto.Set<GGALBCAB>().AsNoTracking().Where(p => 
 				p.Empgrupo_cod == p_empgrupo_cod && 
 				p.Emp_cod == p_emp_cod && 
+				p.Tip_vc == "V" && 
 				p.Ggalbtip_cod == p_ggalbtip_cod && 
 				p.N_albaran == p_n_albaran
 			).Select(DameMapeoAlbaran()).SingleOrDefault();
@@ -81,7 +82,8 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
 		    // one.
 		    return contexto.Set<GGALBCAB>().AsNoTracking().Where(p => 
 				p.Empgrupo_cod == p_empgrupo_cod && 
-				p.Emp_cod == p_emp_cod
+				p.Emp_cod == p_emp_cod && 
+				p.Tip_vc == "V"
 			).Aplica(
                 p_condicion,
 				p_orden,

@@ -34,7 +34,7 @@ public class RepositorioDeClientes : IRepositorioDeClientes
         {
             throw new ArgumentException("No es un cliente válido", nameof(p_ggclipr_cod));
         }
-        return contexto.Set<GGCLIPR>().AsNoTracking().Any(p => p.Empgrupo_cod == p_empgrupo_cod && p.Cod == p_ggclipr_cod);
+        return contexto.Set<GGCLIPR>().AsNoTracking().Any(p => p.Empgrupo_cod == p_empgrupo_cod && p.Cod == p_ggclipr_cod && p.Tip_vc == "V");
     }
 
     public IRepositorioDeClientes.Cliente? Dame(string p_empgrupo_cod, int p_cod)
@@ -43,9 +43,8 @@ public class RepositorioDeClientes : IRepositorioDeClientes
         {
             throw new ArgumentException("No es un cliente válido", nameof(p_cod));
         }
-        // This lookup only sees rows with Tip_vc "V", while Existe checks every type. Existe can
-        // therefore be true for a code that this method returns as null. The method throws if more
-        // than one row matches.
+        // This lookup, like Existe, only sees rows with Tip_vc "V". The method throws if more than
+        // one row matches.
         return contexto.Set<GGCLIPR>().AsNoTracking().Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Cod == p_cod && p.Tip_vc == "V").Select(p => new IRepositorioDeClientes.Cliente(p.Cod, p.Nombre, p.Rsocial_cod, p.Rsocdir_fac, p.Rsocial_condi, p.Rsoccondi_def, p.Rsocdir_env, p.Rsocdir_pag, p.Web, p.Riesgocon, p.F_alta, p.F_baja, p.F_ult_ope, p.Ggmenvio_cod, p.Ggestado_cod, p.Gvagente_cod, p.Rsocdir_cor)).SingleOrDefault();
     }
 

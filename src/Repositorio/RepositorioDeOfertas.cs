@@ -37,9 +37,9 @@ public class RepositorioDeOfertas
     /// <returns>True si la oferta existe, False de lo contrario.</returns>
     public bool Existe(string p_empgrupo_cod, string p_emp_cod, string p_tip_vc, string p_ggofetip_cod, int p_n_ofe)
     {
-        // The match is on Ggofetip_rev and N_ofe_rev, the same columns the revision, chapter and
-        // line lookups use. It is not the Ggofetip_cod and N_ofe pair that Dame and
-        // DameListaRevisiones use. Any is translated to an EXISTS query, so no rows are loaded.
+        // The match is on Ggofetip_rev and N_ofe_rev, the same columns Dame, DameListaRevisiones
+        // and the revision, chapter and line lookups use. Any is translated to an EXISTS query, so
+        // no rows are loaded.
         return contexto.Set<GGOFECAB>()
             .AsNoTracking()
             .Any(p_oferta => p_oferta.Empgrupo_cod == p_empgrupo_cod
@@ -62,15 +62,15 @@ public class RepositorioDeOfertas
     {
         // EF Core can only translate LastOrDefault after an OrderBy, so removing the ordering
         // makes the query throw. The result is the row with the highest N_revision, or null when
-        // no revision matches. Unlike the single-revision methods, this one matches on
-        // Ggofetip_cod and N_ofe rather than on Ggofetip_rev and N_ofe_rev.
+        // no revision matches. Like the single-revision methods, this one matches on
+        // Ggofetip_rev and N_ofe_rev.
         return contexto.Set<GGOFECAB>()
             .AsNoTracking()
             .Where(p => p.Empgrupo_cod == p_empgrupo_cod
                 && p.Emp_cod == p_emp_cod
                 && p.Tip_vc == p_tip_vc
-                && p.Ggofetip_cod == p_ggofetip_cod
-                && p.N_ofe == p_n_ofe)
+                && p.Ggofetip_rev == p_ggofetip_cod
+                && p.N_ofe_rev == p_n_ofe)
             .OrderBy(p => p.N_revision)
             .LastOrDefault();
     }
@@ -128,8 +128,8 @@ public class RepositorioDeOfertas
             .Where(p => p.Empgrupo_cod == p_empgrupo_cod
                 && p.Emp_cod == p_emp_cod
                 && p.Tip_vc == p_tip_vc
-                && p.Ggofetip_cod == p_ggofetip_cod
-                && p.N_ofe == p_n_ofe);
+                && p.Ggofetip_rev == p_ggofetip_cod
+                && p.N_ofe_rev == p_n_ofe);
     }
 
     /// <summary>

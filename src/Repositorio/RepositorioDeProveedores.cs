@@ -35,17 +35,16 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
         public bool Existe (string p_empgrupo_cod, int p_ggclipr_cod)
         {
             // A zero code is rejected before the database is queried. Any other value, including a
-            // negative one, reaches the query. This check does not filter on Tip_vc.
+            // negative one, reaches the query, which only sees rows with Tip_vc "C".
             if (p_ggclipr_cod == 0) { throw new ArgumentException ("No es un proveedor válido", nameof (p_ggclipr_cod)); }
             return this.contexto.Set<GGCLIPR> ()
-                .AsNoTracking ().Any (p => p.Empgrupo_cod == p_empgrupo_cod && p.Cod == p_ggclipr_cod);
+                .AsNoTracking ().Any (p => p.Empgrupo_cod == p_empgrupo_cod && p.Cod == p_ggclipr_cod && p.Tip_vc == "C");
         }
         public IRepositorioDeProveedores.Proveedor Dame (string p_empgrupo_cod, int p_cod)
         {
             if (p_cod == 0) { throw new ArgumentException ("No es un proveedor válido", nameof (p_cod)); }
-            // The query carries Tip_vc == "C", which Existe leaves out. A code for which Existe
-            // returns true can still give null here. SingleOrDefault returns null when nothing
-            // matches and throws when more than one row matches.
+            // The query carries Tip_vc == "C", as Existe does. SingleOrDefault returns null when
+            // nothing matches and throws when more than one row matches.
             return this.contexto.Set<GGCLIPR> ()
                 .AsNoTracking ().Where (p => p.Empgrupo_cod == p_empgrupo_cod && p.Cod == p_cod && p.Tip_vc == "C")
                 .Select (p => new IRepositorioDeProveedores.Proveedor (
