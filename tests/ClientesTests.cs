@@ -103,7 +103,8 @@ public class ClientesTests
         Assert.False(string.IsNullOrEmpty(v_fila.ROWID));
 
         v_modulo.Dame<IGlobal>().GGCLIPR_INSERTAR("CTI", "V", 30, null!, "R1", null!, null!, p_ggcliimpu_insertar: "S");
-        Assert.Equal(("DEMO", 30), v_modulo.Contexto.Set<GGCLIIMPU>().Select(p => new { p.Emp_cod, p.Ggclipr_cod }).AsEnumerable().Select(p => (p.Emp_cod, p.Ggclipr_cod)).Single());
+        var v_impuesto = v_modulo.Contexto.Set<GGCLIIMPU>().Single();
+        Assert.Equal(("DEMO", 30), (v_impuesto.Emp_cod, v_impuesto.Ggclipr_cod));
     }
 
     [Fact]
