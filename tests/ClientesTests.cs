@@ -79,7 +79,7 @@ public class ClientesTests
     {
         var v_modulo = new ModuloIniciado();
         v_modulo.Inserta(
-            new GGEMP("CTI", "DEMO") { N_copfactu = 2, N_copfacli = 1, Gatariftip_cli = "T1", Gvfacnivel_cli = 3, Monedas_cod = "EUR", Ggmenvio_cli = "M1", Ggvehiculo_cli = "VH", Ggestado_cli = "A", Idiomas_cod = "ES" },
+            new GGEMP("CTI", "DEMO") { N_copfactu = 2, N_copfacli = 1, Gatariftip_cli = "T1", Gatariftip_prov = "T2", Rsocdir_fac = "2", Gvfacnivel_cli = 3, Monedas_cod = "EUR", Ggmenvio_cli = "M1", Ggvehiculo_cli = "VH", Ggestado_cli = "A", Idiomas_cod = "ES" },
             RazonSocial("R1", "Razon uno"), Direccion("R1", "1", "Mayor 1"),
             new PARAM { Param = "PORTES_DEF_V_PD", Valor = "", Valor_por_defecto = "", Por_empresa_sn = "S", Por_usuario_sn = "N" });
         if (p_conPortes)
@@ -105,6 +105,23 @@ public class ClientesTests
         v_modulo.Dame<IGlobal>().GGCLIPR_INSERTAR("CTI", "V", 30, null!, "R1", null!, null!, p_ggcliimpu_insertar: "S");
         var v_impuesto = v_modulo.Contexto.Set<GGCLIIMPU>().Single();
         Assert.Equal(("DEMO", 30), (v_impuesto.Emp_cod, v_impuesto.Ggclipr_cod));
+
+        // A master company given for another group is kept, and its own parameters are read.
+        v_modulo.Inserta(new GGEMP("SUR", "E9") { Gatariftip_cli = "T9", Gvfacnivel_cli = 1, Ggestado_cli = "B" },
+            new EMPPARAM("PORTES_DEF_V_PD", 2) { Empgrupo_cod = "SUR", Emp_cod = "E9", Usrnom_cod = "*", Valor = "S" });
+        v_modulo.Dame<IGlobal>().GGCLIPR_INSERTAR("SUR", "V", 40, null!, "R1", null!, null!, p_emp_master: "E9");
+        var v_otro = v_modulo.Contexto.Set<GGCLIPR>().Single(p => p.Empgrupo_cod == "SUR");
+        Assert.Equal(("E9", "S"), (v_otro.Emp_master, v_otro.Portes_pd));
+
+        // A supplier's defaults carry the company's invoice address.
+        v_modulo.Dame<IGgemp_pkg>().DAME_GGCLIPR_DATOS_DEFECTO("CTI", "DEMO", "C", out _, out _, out _, out _, out _, out _, out _, out _, out _, out var v_rsocdir_fac, out _, out _, out _, out _, out _, out _);
+        Assert.Equal("2", v_rsocdir_fac);
+
+        // A supplier's shipping address given by the caller wins over the company's, and the
+        // payment address follows it.
+        string v_condi = "R1", v_fac = null!, v_env = "2", v_pag = null!, v_cor = null!, v_moneda = null!;
+        v_modulo.Dame<IRsocial_pkg>().DAME_DATOS_GGCLIPR("CTI", "DEMO", "C", "R1", ref v_condi, ref v_fac, null, ref v_env!, "9", ref v_pag, ref v_cor, out _, out _, ref v_moneda, null, out _);
+        Assert.Equal(("2", "2"), (v_env, v_pag));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.Filtros;
+using Microsoft.EntityFrameworkCore;
 
 namespace Dalrazo.Api.Integraciones.Procesos.Tests;
 
@@ -15,7 +16,8 @@ public class ProduccionTests
             new GPOFTIP { Empgrupo_cod = "G1", Emp_cod = "E1", Cod = "RE", Descrip = "Reparación" },
             new GPOF { Empgrupo_cod = "G1", Emp_cod = "E1", Gpoftip_cod = "OF", N_orden = 1, Descrip = "Bastidores", Gaart_cod = "BAST", C_afabric = 50 },
             new GPOF { Empgrupo_cod = "G1", Emp_cod = "E1", Gpoftip_cod = "OF", N_orden = 2, Descrip = "Puertas", Gaart_cod = "PUER", C_afabric = 20 },
-            new GPFASES { Empgrupo_cod = "G1", Emp_cod = "E1", Gpoftip_cod = "OF", N_orden = 1, N_fase = 10, Descrip = "Corte", Gpsecc_cod = "S1" },
+            new GPOPER { Empgrupo_cod = "G1", Emp_cod = "E1", Cod = "OP1", Nombre = "Ana", Gpsecc_cod = "S1" },
+            new GPFASES { Empgrupo_cod = "G1", Emp_cod = "E1", Gpoftip_cod = "OF", N_orden = 1, N_fase = 10, Descrip = "Corte", Gpsecc_cod = "S1", Gpoper_cod = "OP1" },
             new GPFASES { Empgrupo_cod = "G1", Emp_cod = "E1", Gpoftip_cod = "OF", N_orden = 1, N_fase = 20, Descrip = "Soldadura", Gpsecc_cod = "S2" });
         var v_repositorio = v_modulo.Dame<IRepositorioDeOfs>();
 
@@ -29,6 +31,13 @@ public class ProduccionTests
         Assert.Equal(new[] { 10 }, v_repositorio.DameListaFases("G1", "E1", "OF", 1, null!, new Ordenacion("N_fase"), 1, 1).Select(p => p.N_fase));
         Assert.Equal("p_n_orden", Assert.Throws<ArgumentException>(() => v_repositorio.DameFase("G1", "E1", "OF", 0, 10)).ParamName);
         Assert.Equal("p_gpoftip_cod", Assert.Throws<ArgumentException>(() => v_repositorio.DameTipoOf("G1", "E1", "*")).ParamName);
+
+        // Deleting an operator whose phases are loaded clears their link and keeps the phases.
+        var v_contexto = v_modulo.Contexto;
+        v_contexto.Set<GPFASES>().Load();
+        v_contexto.Remove(v_contexto.Set<GPOPER>().Single());
+        v_contexto.SaveChanges();
+        Assert.Null(v_contexto.Set<GPFASES>().AsNoTracking().Single(p => p.N_fase == 10).Gpoper_cod);
     }
 
     [Fact]

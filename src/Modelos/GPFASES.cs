@@ -78,7 +78,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Modelos
         public string Planif_sn { get; set; }
         public string Tip_vc { get; set; }
         public int? Ggclipr_cod { get; set; }
-        public string Gpoper_cod { get; set; }
+        public string? Gpoper_cod { get; set; }
         public string Ccnok_tip_vci { get; set; }
         public int? Ccnok_n_nok { get; set; }
         public short? C_recursos { get; set; }

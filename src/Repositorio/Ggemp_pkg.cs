@@ -155,7 +155,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
                     p_ggmenvio_cod = v_ggmenvio_prove;
                     p_ggestado_cod = v_ggestado_prov;
                     p_rsocdir_env = v_rsocdir_env;
-                    p_rsocdir_fac = null;
+                    p_rsocdir_fac = v_rsocdir_fac;
                     p_rsocvacnom_prove = v_rsocvacnom_prove;
                     p_rsoccondi_cod = v_rsoccondi_cod;
                     p_cfivatimpu_cod = v_cfivatimpu_prove;
@@ -217,7 +217,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
         {
             // Fetching at most two rows is enough to tell none, exactly one, or more than one,
             // without reading the whole result.
-            var enumerator = source.Take(2).GetEnumerator();
+            using var enumerator = source.Take(2).GetEnumerator();
 
             // An empty result throws instead of returning default, so callers can separate a
             // missing record from one with null columns.

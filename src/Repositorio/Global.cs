@@ -40,10 +40,10 @@ public class Global(IEmp_pkg emp_pkg,
             throw new ArgumentNullException(nameof(p_rsocial_cod), "El parámetro p_rsocial_cod no puede ser nulo.");
         }
 
-        string? v_emp_master = null;
-        // v_emp_master starts null, so the first test always holds; a master company is set only
-        // when the group is the current one. It stays null for any other group, and later
-        // parameter and default lookups then run without a company.
+        string? v_emp_master = p_emp_master;
+        // With no master company given, the current company is taken when the group is the
+        // current one. For any other group it stays empty, and later parameter and default
+        // lookups then run without a company.
         if (string.IsNullOrEmpty(v_emp_master) && (p_empgrupo_cod == emp_pkg.EMPGRUPO_ACTUAL))
         {
             v_emp_master = (string.IsNullOrEmpty(p_emp_master)) ? emp_pkg.EMP_ACTUAL : p_emp_master;
@@ -150,9 +150,10 @@ public class Global(IEmp_pkg emp_pkg,
             v_monedas_cod = p_monedas_cod;
             //v_rsocdir_cor := :NEW.rsocdir_cor;
             v_rsocdir_cor = p_rsocdir_cor;
-            // The ref arguments go in holding the caller's values and may be overwritten from the
-            // partner's master data; name, web and language come back as out values. The non-ref
-            // *_def and moneda_pk values are passed in as fallbacks from the company defaults.
+            // The ref arguments go in holding the caller's values, and those left empty are
+            // filled from the partner's master data; name, web and language come back as out
+            // values. The non-ref *_def and moneda_pk values are passed in as fallbacks from the
+            // company defaults.
             rsocial_pkg.DAME_DATOS_GGCLIPR(p_empgrupo_cod, v_emp_master, p_tip_vc, p_rsocial_cod, ref v_rsocial_condi, ref v_rsocdir_fac, v_rsocdir_fac_def, ref v_rsocdir_env, v_rsocdir_pag_def, ref v_rsocdir_pag, ref v_rsocdir_cor, out v_nombre_rsocial, out v_rsocdir_web, ref v_monedas_cod, v_moneda_pk, out v_idioma_pk);
         }
         //v_nombre := trim(nvl(:NEW.Nombre,v_Nombre));

@@ -174,9 +174,9 @@ public class Rsocial_pkg : IRsocial_pkg
                 }
 
                 // Direccion del envio por defecto
-                p_rsocdir_env_rsocial = string.IsNullOrEmpty(p_rsocdir_env_ggemp)
-                    ? (string.IsNullOrEmpty(l_rsocdir_env_defecto) ? (string.IsNullOrEmpty(p_rsocdir_env_rsocial) ? l_rsocdir_cod_condi : p_rsocdir_env_rsocial) : l_rsocdir_env_defecto)
-                    : p_rsocdir_env_ggemp;
+                p_rsocdir_env_rsocial = string.IsNullOrEmpty(p_rsocdir_env_rsocial)
+                    ? (string.IsNullOrEmpty(p_rsocdir_env_ggemp) ? (string.IsNullOrEmpty(l_rsocdir_env_defecto) ? l_rsocdir_cod_condi : l_rsocdir_env_defecto) : p_rsocdir_env_ggemp)
+                    : p_rsocdir_env_rsocial;
             }
             else
             {

@@ -386,9 +386,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Contextos.Configuraciones
                 }).OnDelete(DeleteBehavior.ClientCascade)
                 .HasConstraintName("GPFASES_GPOF_FK");
 
-            // This is ClientCascade as well, so deleting a tracked operator deletes its tracked
-            // phases, not just clears the link. If that is unwanted, change this rule to
-            // ClientSetNull like the other links.
+            // Deleting a tracked operator clears the link on its tracked phases and keeps them.
             entity.HasOne(d => d.GPOPER)
                 .WithMany(p => p.GPFASESs)
                 .HasForeignKey(d => new
@@ -396,7 +394,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Contextos.Configuraciones
                     d.Empgrupo_cod,
                     d.Emp_cod,
                     d.Gpoper_cod
-                }).OnDelete(DeleteBehavior.ClientCascade)
+                }).OnDelete(DeleteBehavior.ClientSetNull)
                 .HasConstraintName("GPFASES_GPOPER_FK");
 
             // Under ClientSetNull, EF clears foreign key values on tracked dependents when the
