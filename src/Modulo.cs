@@ -22,16 +22,8 @@ namespace Dalrazo.Api.Integraciones.Procesos
         {
             p_opciones
 				.EF().Incluye<ContextoDeDatos>()                
-                .Servicios().IncluyeScoped<IUser>(p_servicios => 
-                {
-                    var p = new Repositorio.User("USRPRUEBA");
-                    return p;
-                })
-				.Servicios().IncluyeScoped<IUser>(p_servicios => 
-                {
-                    var p = new Repositorio.User("USRPRUEBA");
-                    return p;
-                })                
+                .Servicios().IncluyeScoped<IUser>(p_servicios => new Repositorio.User("USRPRUEBA"))
+				.Servicios().IncluyeScoped<IUser>(p_servicios => new Repositorio.User("USRPRUEBA"))
                 .Inyecciones().Usa(p_servicios =>
                 {
                     // Open generic registration; each closed DbSetProvider<T> shares the scoped
