@@ -76,7 +76,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
             }
             try
             {
-                var someVar = ggemp.Set()
+                var v_ggemp = ggemp.Set()
                     .Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Emp_cod == v_emp_cod)
                     .Select(p => new
                     {
@@ -105,28 +105,28 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
                     }).One();
                 // The byte columns widen to the int? outputs without loss, for example 3 becomes
                 // 3.
-                byte v_n_copfactu = someVar.N_copfactu;
-                byte v_n_copfacli = someVar.N_copfacli;
-                String v_gatariftip_cli = someVar.Gatariftip_cli;
-                String v_gatariftip_prov = someVar.Gatariftip_prov;
-                Byte? v_gvfacnivel_cli = someVar.Gvfacnivel_cli;
-                String v_monedas_cod = someVar.Monedas_cod;
-                String v_ggmenvio_cli = someVar.Ggmenvio_cli;
-                String v_ggmenvio_prove = someVar.Ggmenvio_prove;
-                String v_ggvehiculo_cli = someVar.Ggvehiculo_cli;
-                String v_ggestado_cli = someVar.Ggestado_cli;
-                String v_ggestado_prov = someVar.Ggestado_prov;
-                String v_rsocdir_env = someVar.Rsocdir_env;
-                String v_rsocdir_fac = someVar.Rsocdir_fac;
-                String v_rsocvacnom_prove = someVar.Rsocvacnom_prove;
-                String v_idiomas_cod = someVar.Idiomas_cod;
-                String v_rsoccondi_cod = someVar.Rsoccondi_cod;
-                String v_cfivatimpu_cli = someVar.Cfivatimpu_cli;
-                String v_cfivalibro_v = someVar.Cfivalibro_v;
-                String v_cfivaclase_ven = someVar.Cfivaclase_ven;
-                String v_cfivatimpu_prove = someVar.Cfivatimpu_prove;
-                String v_cfivalibro_c = someVar.Cfivalibro_c;
-                String v_cfivaclase_com = someVar.Cfivaclase_com;
+                byte v_n_copfactu = v_ggemp.N_copfactu;
+                byte v_n_copfacli = v_ggemp.N_copfacli;
+                String v_gatariftip_cli = v_ggemp.Gatariftip_cli;
+                String v_gatariftip_prov = v_ggemp.Gatariftip_prov;
+                Byte? v_gvfacnivel_cli = v_ggemp.Gvfacnivel_cli;
+                String v_monedas_cod = v_ggemp.Monedas_cod;
+                String v_ggmenvio_cli = v_ggemp.Ggmenvio_cli;
+                String v_ggmenvio_prove = v_ggemp.Ggmenvio_prove;
+                String v_ggvehiculo_cli = v_ggemp.Ggvehiculo_cli;
+                String v_ggestado_cli = v_ggemp.Ggestado_cli;
+                String v_ggestado_prov = v_ggemp.Ggestado_prov;
+                String v_rsocdir_env = v_ggemp.Rsocdir_env;
+                String v_rsocdir_fac = v_ggemp.Rsocdir_fac;
+                String v_rsocvacnom_prove = v_ggemp.Rsocvacnom_prove;
+                String v_idiomas_cod = v_ggemp.Idiomas_cod;
+                String v_rsoccondi_cod = v_ggemp.Rsoccondi_cod;
+                String v_cfivatimpu_cli = v_ggemp.Cfivatimpu_cli;
+                String v_cfivalibro_v = v_ggemp.Cfivalibro_v;
+                String v_cfivaclase_ven = v_ggemp.Cfivaclase_ven;
+                String v_cfivatimpu_prove = v_ggemp.Cfivatimpu_prove;
+                String v_cfivalibro_c = v_ggemp.Cfivalibro_c;
+                String v_cfivaclase_com = v_ggemp.Cfivaclase_com;
 
                 p_n_copfactu = v_n_copfactu;
                 p_n_copfacli = v_n_copfacli;

@@ -52,11 +52,11 @@ public class Param_pkg : IParam_pkg
         {
             // A missing parameter row raises NoDataFoundException here, which the outer catch
             // turns into a null result for the whole lookup.
-            var v_reg_param_tipo_0 = param.Set().Where(p => p.Param == p_param).Select(p => new { p.Valor, p.Por_empresa_sn, p.Por_usuario_sn, p.Valor_por_defecto }).One();
-            var valor_par = v_reg_param_tipo_0.Valor;
-            var por_emp = v_reg_param_tipo_0.Por_empresa_sn;
-            var por_usr = v_reg_param_tipo_0.Por_usuario_sn;
-            var valor_defecto = v_reg_param_tipo_0.Valor_por_defecto;
+            var v_reg_param = param.Set().Where(p => p.Param == p_param).Select(p => new { p.Valor, p.Por_empresa_sn, p.Por_usuario_sn, p.Valor_por_defecto }).One();
+            var valor_par = v_reg_param.Valor;
+            var por_emp = v_reg_param.Por_empresa_sn;
+            var por_usr = v_reg_param.Por_usuario_sn;
+            var valor_defecto = v_reg_param.Valor_por_defecto;
             string? v_empgrupo_cod = null;
             string? v_emp_cod = null;
             // Both codes must be present to be used. If only one is supplied, both are replaced by
