@@ -119,7 +119,7 @@ public class Global(IEmp_pkg emp_pkg,
         }
         // Loads every company default in one call. Several of these, such as copy counts, invoice
         // level and tax codes, are used only as fallbacks further down.
-        ggemp_pkg.DAME_GGCLIPR_DATOS_DEFECTO(p_empgrupo_cod, v_emp_master, p_tip_vc, out int? v_n_copfactu, out int? v_n_copfaccli, out string? v_and, out int? v_gvfacnivel_cod, out string? v_moneda_pk, out string? v_ggmenvio_cod, out string? v_ggvehiculo_cod, out string? v_ggestado_cod, out string? v_rsocdir_pag_def, out string? v_rsocdir_fac_def, out string? v_rsocvacnom_cod, out _, out string? v_rsoccondi_def, out string? v_cfivatimpu_cod, out string? v_cfivalibro_cod, out string? v_cfivaclase_cod);
+        ggemp_pkg.DAME_GGCLIPR_DATOS_DEFECTO(p_empgrupo_cod, v_emp_master, p_tip_vc, out int? v_n_copfactu, out int? v_n_copfaccli, out string? v_gatariftip_cod, out int? v_gvfacnivel_cod, out string? v_moneda_pk, out string? v_ggmenvio_cod, out string? v_ggvehiculo_cod, out string? v_ggestado_cod, out string? v_rsocdir_env_def, out string? v_rsocdir_fac_def, out string? v_rsocvacnom_cod, out _, out string? v_rsoccondi_def, out string? v_cfivatimpu_cod, out string? v_cfivalibro_cod, out string? v_cfivaclase_cod);
 
         string? v_rsocdir_fac = null;
         string? v_rsocdir_env = null;
@@ -154,7 +154,7 @@ public class Global(IEmp_pkg emp_pkg,
             // filled from the partner's master data; name, web and language come back as out
             // values. The non-ref *_def and moneda_pk values are passed in as fallbacks from the
             // company defaults.
-            rsocial_pkg.DAME_DATOS_GGCLIPR(p_empgrupo_cod, v_emp_master, p_tip_vc, p_rsocial_cod, ref v_rsocial_condi, ref v_rsocdir_fac, v_rsocdir_fac_def, ref v_rsocdir_env, v_rsocdir_pag_def, ref v_rsocdir_pag, ref v_rsocdir_cor, out v_nombre_rsocial, out v_rsocdir_web, ref v_monedas_cod, v_moneda_pk, out v_idioma_pk);
+            rsocial_pkg.DAME_DATOS_GGCLIPR(p_empgrupo_cod, v_emp_master, p_tip_vc, p_rsocial_cod, ref v_rsocial_condi, ref v_rsocdir_fac, v_rsocdir_fac_def, ref v_rsocdir_env, v_rsocdir_env_def, ref v_rsocdir_pag, ref v_rsocdir_cor, out v_nombre_rsocial, out v_rsocdir_web, ref v_monedas_cod, v_moneda_pk, out v_idioma_pk);
         }
         //v_nombre := trim(nvl(:NEW.Nombre,v_Nombre));
         string v_nombre = (string.IsNullOrEmpty(p_nombre) ? v_nombre_rsocial : p_nombre)!.TrimEnd().TrimStart();
@@ -191,8 +191,8 @@ public class Global(IEmp_pkg emp_pkg,
             //v_Mensaje_error := 'El campo ggestado_cod no puede ser nulo.'; RAISE EXC_AVISO;
             throw new Exception("El campo ggestado_cod no puede ser nulo.");
         }
-        //v_gatariftip_def := nvl(:NEW.gatariftip_def,v_and);
-        string? v_gatariftip_def = string.IsNullOrEmpty(p_gatariftip_def) ? v_and : p_gatariftip_def;
+        //v_gatariftip_def := nvl(:NEW.gatariftip_def,v_gatariftip_cod);
+        string? v_gatariftip_def = string.IsNullOrEmpty(p_gatariftip_def) ? v_gatariftip_cod : p_gatariftip_def;
         //IF v_gatariftip_def IS NULL THEN
         if (string.IsNullOrEmpty(v_gatariftip_def))
         {
@@ -342,7 +342,7 @@ public class Global(IEmp_pkg emp_pkg,
                     Empgrupo_cod = p_empgrupo_cod,
                     Emp_cod = v_emp_master,
                     Tip_vc = p_tip_vc,
-                    Ggclipr_cod = (int)p_ggclipr_cod!.Value,
+                    Ggclipr_cod = p_ggclipr_cod!.Value,
                     Cfivatimpu_cod = v_cfivatimpu_cod,
                     Cfivalibro_cod = v_cfivalibro_cod,
                     Cfivaclase_cod = v_cfivaclase_cod,
