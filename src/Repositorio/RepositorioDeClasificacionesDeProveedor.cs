@@ -15,7 +15,7 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
         /// Tag passed to the shared helpers so every query here is limited to supplier
         /// classifications; the customer repository uses "V".
         /// </summary>
-        private const string TIPO_AXCJUR = "C";
+        private const string TIP_VC_PROVEEDOR = "C";
 
         private readonly ContextoDeDatos contexto;
 
@@ -25,30 +25,30 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio
         {
             // The check and its error handling for "*" or unknown codes live in the shared helper;
             // this class only fixes the tag.
-            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.Existe(contexto, TIPO_AXCJUR, p_clatip_cod);
+            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.Existe(contexto, TIP_VC_PROVEEDOR, p_clatip_cod);
         }
 
         public bool EsLibre(string p_clatip_cod)
         {
-            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.EsLibre(contexto, TIPO_AXCJUR, p_clatip_cod);
+            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.EsLibre(contexto, TIP_VC_PROVEEDOR, p_clatip_cod);
         }
 
         public IRepositorioDeClasificaciones.Clasificacion Dame(string p_clatip_cod)
         {
-            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.Dame(contexto, TIPO_AXCJUR, p_clatip_cod);
+            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.Dame(contexto, TIP_VC_PROVEEDOR, p_clatip_cod);
         }
 
         public IEnumerable<IRepositorioDeClasificaciones.Clasificacion> DameLista(Condicion p_condicion, Ordenacion p_orden, int p_pagina, int p_elementos)
         {
             // Paging and filtering are applied by the helper within the "C" tag, so customer types
             // never appear in supplier lists.
-            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.DameLista(contexto, TIPO_AXCJUR, p_condicion, p_orden, p_pagina, p_elementos);
+            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.DameLista(contexto, TIP_VC_PROVEEDOR, p_condicion, p_orden, p_pagina, p_elementos);
         }
 
         public IEnumerable<IRepositorioDeClasificaciones.Valor> DameValores(string p_clatip_cod, Condicion p_condicion, Ordenacion p_orden, int p_pagina, int p_elementos)
         {
             // Values are looked up only under a type that belongs to the "C" tag.
-            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.DameValores(contexto, TIPO_AXCJUR, p_clatip_cod, p_condicion, p_orden, p_pagina, p_elementos);
+            return FuncionesDeRepositorioDeClasificacionesDeGgclipr.DameValores(contexto, TIP_VC_PROVEEDOR, p_clatip_cod, p_condicion, p_orden, p_pagina, p_elementos);
         }
     }
 }
