@@ -4,7 +4,6 @@ using Dalrazo.Api.Integraciones.Procesos.Modelos;
 using Dalrazo.CasosDeUso.Atributos;
 using Dalrazo.Filtros;
 using Microsoft.EntityFrameworkCore;
-using IConsultaRDAlmacenes = Dalrazo.Api.Integraciones.Abstracciones.Repositorios.IRepositorioDeAlmacenes;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Dalrazo.Api.Integraciones.Procesos.Repositorio;
@@ -12,8 +11,8 @@ namespace Dalrazo.Api.Integraciones.Procesos.Repositorio;
 /// <summary>
 /// Registered as scoped so each request gets its own instance, sharing the context's lifetime.
 /// </summary>
-[Repositorio(typeof(IConsultaRDAlmacenes), ServiceLifetime.Scoped)]
-public class RepositorioDeAlmacenes : IConsultaRDAlmacenes
+[Repositorio(typeof(IRepositorioDeAlmacenes), ServiceLifetime.Scoped)]
+public class RepositorioDeAlmacenes : IRepositorioDeAlmacenes
 {
     private readonly ContextoDeDatos contexto;
 
@@ -36,7 +35,7 @@ public class RepositorioDeAlmacenes : IConsultaRDAlmacenes
                           .Any(p => p.Empgrupo_cod == p_empgrupo_cod &&
                                     p.Cod == p_gaalmnom_cod);
     }
-    public IConsultaRDAlmacenes.Almacen? Dame(string p_empgrupo_cod, string p_cod)
+    public IRepositorioDeAlmacenes.Almacen? Dame(string p_empgrupo_cod, string p_cod)
     {
         // SingleOrDefault returns null when no warehouse matches and throws if more than one row
         // shares the same group and code.
@@ -44,16 +43,16 @@ public class RepositorioDeAlmacenes : IConsultaRDAlmacenes
                        .AsNoTracking()
                        .Where(p => p.Empgrupo_cod == p_empgrupo_cod &&
                                    p.Cod == p_cod)
-                       .Select(p => new IConsultaRDAlmacenes.Almacen(p.Cod,
-                                                                     p.Descrip,
-                                                                     p.F_alta,
-                                                                     p.F_baja))
+                       .Select(p => new IRepositorioDeAlmacenes.Almacen(p.Cod,
+                                                                        p.Descrip,
+                                                                        p.F_alta,
+                                                                        p.F_baja))
                        .SingleOrDefault();
     }
     /// <summary>
     /// The group filter is applied first, so paging never reaches warehouses of other groups.
     /// </summary>
-    public IEnumerable<IConsultaRDAlmacenes.Almacen> DameListaAlmacenes(string p_empgrupo_cod,Condicion p_condicion, Ordenacion p_orden, int? p_pagina, int? p_elementos)
+    public IEnumerable<IRepositorioDeAlmacenes.Almacen> DameListaAlmacenes(string p_empgrupo_cod,Condicion p_condicion, Ordenacion p_orden, int? p_pagina, int? p_elementos)
     {
         // The result stays a deferred query: it runs when the caller enumerates it, and runs again
         // on each enumeration, so the context must still be alive by then.
@@ -61,12 +60,12 @@ public class RepositorioDeAlmacenes : IConsultaRDAlmacenes
                        .AsNoTracking()
                        .Where(p => p.Empgrupo_cod == p_empgrupo_cod)
                        .Aplica(p_condicion, p_orden, p_pagina, p_elementos)
-                       .Select(p => new IConsultaRDAlmacenes.Almacen(p.Cod,
-                                                                     p.Descrip,
-                                                                     p.F_alta,
-                                                                     p.F_baja));
+                       .Select(p => new IRepositorioDeAlmacenes.Almacen(p.Cod,
+                                                                        p.Descrip,
+                                                                        p.F_alta,
+                                                                        p.F_baja));
     }
-    public IEnumerable<IConsultaRDAlmacenes.Ubicacion> DameListaUbicaciones(string p_empgrupo_cod,
+    public IEnumerable<IRepositorioDeAlmacenes.Ubicacion> DameListaUbicaciones(string p_empgrupo_cod,
                                                                          string p_gaalmnom_cod,
                                                                          Condicion p_condicion,
                                                                          Ordenacion p_orden,
@@ -80,6 +79,6 @@ public class RepositorioDeAlmacenes : IConsultaRDAlmacenes
                        .AsNoTracking()
                        .Where(p => p.Empgrupo_cod == p_empgrupo_cod && p.Gaalmnom_cod == p_gaalmnom_cod)
                        .Aplica(p_condicion, p_orden, p_pagina, p_elementos)
-                       .Select(p => new IConsultaRDAlmacenes.Ubicacion(p.Cod, p.Recorrido, p.F_baja, p.Coordenada, p.Recorrido_ent, p.Num_max_gacaja, p.Zona));
+                       .Select(p => new IRepositorioDeAlmacenes.Ubicacion(p.Cod, p.Recorrido, p.F_baja, p.Coordenada, p.Recorrido_ent, p.Num_max_gacaja, p.Zona));
     }
 }
