@@ -266,7 +266,7 @@ public class RepositorioDeOfertasVenta : RepositorioDeOfertas, IRepositorioDeOfe
     /// </summary>
     private static Expression<Func<GGOFELIN, Linea>> DameMapeoLinea()
     {
-        var param = Expression.Parameter(typeof(GGOFELIN), "p_oferta");
+        var param = Expression.Parameter(typeof(GGOFELIN), "p_linea");
         // The Linea constructor takes its arguments in this exact order, which is not the column
         // order of GGOFELIN; for example the ten leading values start with Gatariftip_cod and the
         // keys Emp_cod, Ggofetip_cod and N_ofe come much later. Adding or moving a column means
